@@ -1,0 +1,33 @@
+using System.ComponentModel;
+using System.Configuration.Install;
+using System.ServiceProcess;
+using System.Diagnostics;
+
+namespace VellaNoSvc
+{
+    [RunInstaller(true)]
+    public partial class ProjectInstaller : Installer
+    {
+        public ProjectInstaller()
+        {
+            InitializeComponent();
+            //open the “sc” to execute the command (start), do not have the window appear "                    
+            AfterInstall += new InstallEventHandler(serviceInstaller1_AfterInstall);
+        }
+
+        private void serviceInstaller1_AfterInstall(object sender, InstallEventArgs e)
+        {
+            //install success and start service
+            ProcessStartInfo info = new ProcessStartInfo();
+            info.WindowStyle = ProcessWindowStyle.Hidden;
+            info.FileName = "cmd.exe";
+            // Starts the service by name through a hidden cmd window. The process is not waited
+            // on, so the install result does not depend on whether the start succeeds.
+            info.Arguments = "/C sc start " + serviceInstaller1.ServiceName;                    
+            Process tempProcess = new Process();
+            tempProcess.StartInfo = info;
+            tempProcess.Start();
+        }
+
+    }
+}
