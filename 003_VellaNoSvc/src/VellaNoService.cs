@@ -375,7 +375,7 @@ namespace VellaNoSvc
 
             // The Global\ prefix places the name in the global namespace, so processes in other
             // sessions can open it.
-            vellaNo.CreateSharedMemory(out hFile, String.Format("Global\\VellaNoFileMapObject{0}", boardIndex));
+            vellaNo.CreateSharedMemory(ref hFile, String.Format("Global\\VellaNoFileMapObject{0}", boardIndex));
 
             return 0;
         }
@@ -566,6 +566,7 @@ namespace VellaNoSvc
         
             var value = String.Format("ModeOfBoard{0}", boardIndex);
             int iPrpHsr = (int) key.GetValue(value);
+            key.Close();
             
             return iPrpHsr;
         }
