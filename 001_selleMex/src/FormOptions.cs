@@ -21,7 +21,7 @@ namespace selleMex
         public string snmpReadCommunity { get; set; }
         public string snmpWriteCommunity { get; set; }
         public string snmpPort { get; set; }
-        public string brataNexout { get; set; }
+        public string snmpTimeout { get; set; }
         public string snmpRetry { get; set; }
 
         public string[] headerString { get; set; }
@@ -43,7 +43,7 @@ namespace selleMex
 
             textBoxReadCommunity.Text = snmpReadCommunity;
             textBoxWriteCommunity.Text = snmpWriteCommunity;
-            textBoxTimeout.Text = brataNexout;
+            textBoxTimeout.Text = snmpTimeout;
             textBoxRetry.Text = snmpRetry;
             textBoxPort.Text = snmpPort;
 
@@ -301,7 +301,7 @@ namespace selleMex
             snmpPort = textBoxPort.Text;
             snmpReadCommunity = textBoxReadCommunity.Text;
             snmpRetry = textBoxRetry.Text;
-            brataNexout = textBoxTimeout.Text;
+            snmpTimeout = textBoxTimeout.Text;
             snmpWriteCommunity = textBoxWriteCommunity.Text;
 
            

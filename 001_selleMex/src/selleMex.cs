@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Security.Permissions;
-using M2Mqtt;
-using M2Mqtt.Messages;
 using System.Net.Sockets;
 
 
