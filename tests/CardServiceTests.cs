@@ -22,6 +22,16 @@ namespace tests
             File.WriteAllLines(Path.Combine(Folder, "mxgpio.state"), lines);
         }
 
+        /// <summary>Sets ModeOfBoard0 where the service process reads it: on disk at once.</summary>
+        private static void ModeOfBoard0(int mode)
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Selmeria\VellaNo"))
+            {
+                key.SetValue("ModeOfBoard0", mode);
+                key.Flush();
+            }
+        }
+
         private static string Ini(string name)
         {
             return File.ReadAllText(Path.Combine(Folder, name));
@@ -30,6 +40,11 @@ namespace tests
         private static uint Field(byte[] snapshot, string name)
         {
             return BitConverter.ToUInt32(snapshot, (int)Marshal.OffsetOf(typeof(VellaNoClass.PRP_VALUE), name));
+        }
+
+        private static byte Mode(string mapping)
+        {
+            return File.ReadAllBytes(mapping)[(int)Marshal.OffsetOf(typeof(VellaNoClass.PRP_VALUE), "currMode")];
         }
 
         private static int Helpers()
@@ -105,27 +120,10 @@ namespace tests
         }
 
         [Fact]
-        public void AModeChangeRunsTheSetProgramWritesTheModeAndRestartsTheHelper()
-        {
-            Card("card 58", "gpio 58 FF");
-            Registry.SetValue(ServiceKey, "ModeOfBoard0", 2);
-            Worker worker = new Worker { folderPath = Folder };
-            worker.ExecuteProgramWithoutWait(Folder + "PRPSupervisionFrame.exe", "1");
-            Assert.True(SelleMexSession.WaitFor(() => Helpers() == 1));
-            int first = Process.GetProcessesByName("PRPSupervisionFrame")[0].Id;
-
-            worker.UpdatePrpHsrMode(0, 0);
-
-            Assert.Equal(2, card.GetCurrMode(0x58));
-            Assert.Contains("PrpCard0=hsr", Ini("PrpHsrConfiguration.ini"));
-            Assert.True(SelleMexSession.WaitFor(() => Helpers() == 1 && Process.GetProcessesByName("PRPSupervisionFrame")[0].Id != first));
-        }
-
-        [Fact]
-        public void TheServiceStartsPollsTheCardIntoSharedMemoryAndStops()
+        public void TheServiceStartsPollsTheCardsAppliesAModeChangeAndStops()
         {
             Card("card 58", "reg 58 04 100 0010", "gpio 58 FF");
-            Registry.SetValue(ServiceKey, "ModeOfBoard0", 1);
+            ModeOfBoard0(1);
             File.WriteAllText(Folder + "PrpHsrSequenceNr1.ini", "[SequenceNr]\nSeqNr=7\n");
             string mapping = "/dev/shm/Global_VellaNoFileMapObject0";
             File.Delete(mapping);
@@ -143,8 +141,14 @@ namespace tests
                     total = Field(File.ReadAllBytes(mapping), "rxGoodOctetsA");
                 }
                 Assert.True(SelleMexSession.WaitFor(() => Field(File.ReadAllBytes(mapping), "rxGoodOctetsA") > total));
-                Assert.Equal(1, File.ReadAllBytes(mapping)[(int)Marshal.OffsetOf(typeof(VellaNoClass.PRP_VALUE), "currMode")]);
+                Assert.Equal(1, Mode(mapping));
                 Assert.Equal(1, Helpers());
+                int helper = Process.GetProcessesByName("PRPSupervisionFrame")[0].Id;
+
+                ModeOfBoard0(2);
+                Assert.True(SelleMexSession.WaitFor(() => Mode(mapping) == 2));
+                Assert.Contains("PrpCard0=hsr", Ini("PrpHsrConfiguration.ini"));
+                Assert.True(SelleMexSession.WaitFor(() => Helpers() == 1 && Process.GetProcessesByName("PRPSupervisionFrame")[0].Id != helper));
 
                 service.StandardInput.WriteLine();
                 Assert.True(service.WaitForExit(10000));
