@@ -42,9 +42,9 @@ namespace tests
             return BitConverter.ToUInt32(snapshot, (int)Marshal.OffsetOf(typeof(VellaNoClass.PRP_VALUE), name));
         }
 
-        private static byte Mode(string mapping)
+        private static byte Mode(byte[] snapshot)
         {
-            return File.ReadAllBytes(mapping)[(int)Marshal.OffsetOf(typeof(VellaNoClass.PRP_VALUE), "currMode")];
+            return snapshot[(int)Marshal.OffsetOf(typeof(VellaNoClass.PRP_VALUE), "currMode")];
         }
 
         private static int Helpers()
@@ -97,7 +97,7 @@ namespace tests
             byte[] snapshot = File.ReadAllBytes("/dev/shm/Global_VellaNoTestMapping");
             Assert.Equal(Marshal.SizeOf(value), snapshot.Length);
             Assert.Equal(new uint[] { 7, 9 }, new[] { Field(snapshot, "rxGoodOctetsA"), Field(snapshot, "earlyDropB") });
-            Assert.Equal(2, snapshot[(int)Marshal.OffsetOf(typeof(VellaNoClass.PRP_VALUE), "currMode")]);
+            Assert.Equal(2, Mode(snapshot));
         }
 
         [Fact]
@@ -141,12 +141,12 @@ namespace tests
                     total = Field(File.ReadAllBytes(mapping), "rxGoodOctetsA");
                 }
                 Assert.True(SelleMexSession.WaitFor(() => Field(File.ReadAllBytes(mapping), "rxGoodOctetsA") > total));
-                Assert.Equal(1, Mode(mapping));
+                Assert.Equal(1, Mode(File.ReadAllBytes(mapping)));
                 Assert.Equal(1, Helpers());
                 int helper = Process.GetProcessesByName("PRPSupervisionFrame")[0].Id;
 
                 ModeOfBoard0(2);
-                Assert.True(SelleMexSession.WaitFor(() => Mode(mapping) == 2));
+                Assert.True(SelleMexSession.WaitFor(() => Mode(File.ReadAllBytes(mapping)) == 2));
                 Assert.Contains("PrpCard0=hsr", Ini("PrpHsrConfiguration.ini"));
                 Assert.True(SelleMexSession.WaitFor(() => Helpers() == 1 && Process.GetProcessesByName("PRPSupervisionFrame")[0].Id != helper));
 
