@@ -47,14 +47,14 @@ namespace tests
             return snapshot[(int)Marshal.OffsetOf(typeof(VellaNoClass.PRP_VALUE), "currMode")];
         }
 
-        private static int Helpers()
+        private static Process[] Helpers()
         {
-            return Process.GetProcessesByName("PRPSupervisionFrame").Length;
+            return Process.GetProcessesByName("PRPSupervisionFrame");
         }
 
         public void Dispose()
         {
-            foreach (Process helper in Process.GetProcessesByName("PRPSupervisionFrame"))
+            foreach (Process helper in Helpers())
                 helper.Kill();
         }
 
@@ -142,17 +142,17 @@ namespace tests
                 }
                 Assert.True(SelleMexSession.WaitFor(() => Field(File.ReadAllBytes(mapping), "rxGoodOctetsA") > total));
                 Assert.Equal(1, Mode(File.ReadAllBytes(mapping)));
-                Assert.Equal(1, Helpers());
-                int helper = Process.GetProcessesByName("PRPSupervisionFrame")[0].Id;
+                Assert.Single(Helpers());
+                int helper = Helpers()[0].Id;
 
                 ModeOfBoard0(2);
                 Assert.True(SelleMexSession.WaitFor(() => Mode(File.ReadAllBytes(mapping)) == 2));
                 Assert.Contains("PrpCard0=hsr", Ini("PrpHsrConfiguration.ini"));
-                Assert.True(SelleMexSession.WaitFor(() => Helpers() == 1 && Process.GetProcessesByName("PRPSupervisionFrame")[0].Id != helper));
+                Assert.True(SelleMexSession.WaitFor(() => Helpers().Length == 1 && Helpers()[0].Id != helper));
 
                 service.StandardInput.WriteLine();
                 Assert.True(service.WaitForExit(10000));
-                Assert.Equal(0, Helpers());
+                Assert.Empty(Helpers());
             }
         }
 
