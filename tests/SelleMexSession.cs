@@ -59,8 +59,8 @@ namespace tests
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
 
             service.MqttMsgPublishReceived += (sender, e) => requests.Add(Encoding.UTF8.GetString(e.Message));
-            service.Subscribe(new[] { "/mxhsrprp/host" }, new byte[] { 1 });
             service.Connect(Guid.NewGuid().ToString());
+            service.Subscribe(new[] { "/mxhsrprp/host" }, new byte[] { 1 });
 
             ManualResetEvent shown = new ManualResetEvent(false);
             Ui.Add(() =>

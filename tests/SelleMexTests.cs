@@ -90,6 +90,8 @@ namespace tests
 
                 session.Publish("2,Status,1");
                 Assert.True(SelleMexSession.WaitFor(() => session.OnUi(grid => grid.RowCount == 2 && Equals(grid[1, 1].Value, 2))));
+                // As when the save dialog has made the chosen folder current.
+                Directory.SetCurrentDirectory(Path.GetTempPath());
                 session.Click(Export, SelleMexSession.ChooseFile(file, "Save"), session.Press("OK"));
                 Assert.Equal("Export Icd File Complete.", session.Messages.Last());
             }
@@ -128,9 +130,12 @@ namespace tests
                 {
                     SelleMexSession.Control<TextBox>(dialog, "textBoxPort").Text = "65536";
                     SelleMexSession.ClickButton(dialog, "OK");
+                    SelleMexSession.Control<TextBox>(dialog, "textBoxPort").Text = "161";
+                    SelleMexSession.Control<TextBox>(dialog, "textBoxRetry").Text = "-1";
+                    SelleMexSession.ClickButton(dialog, "OK");
                     SelleMexSession.ClickButton(dialog, "Cancel");
-                }, session.Press("OK"));
-                Assert.Equal(new[] { "Invalid SNMP port!" }, session.Messages);
+                }, session.Press("OK"), session.Press("OK"));
+                Assert.Equal(new[] { "Invalid SNMP port!", "Invalid Snmp Retry Value!" }, session.Messages);
                 Assert.Empty(session.Published());
             }
         }

@@ -122,11 +122,11 @@ namespace selleMex
             // Connects to the broker on the local machine at the library's default port.
             mqttClient = new MqttClient(defaultIpAddress);
             mqttClient.MqttMsgPublishReceived += mqttClient_MqttMsgPublishReceived;
-            mqttClient.Subscribe(new string[] { defaultSub }, new byte[] { uPLibrary.Networking.M2Mqtt.Messages.MqttMsgBase.QOS_LEVEL_AT_LEAST_ONCE });
             // A fresh GUID per run gives every instance its own client ID. Under MQTT, a second
             // connection with the same ID would make the broker drop the first.
             String clientId = Guid.NewGuid().ToString();
             mqttClient.Connect(clientId);
+            mqttClient.Subscribe(new string[] { defaultSub }, new byte[] { uPLibrary.Networking.M2Mqtt.Messages.MqttMsgBase.QOS_LEVEL_AT_LEAST_ONCE });
         }
 
         private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
@@ -690,10 +690,10 @@ namespace selleMex
 
                         XmlDocument xml = new XmlDocument();
                         xml.XmlResolver = null;
-                        // The template is loaded by relative path, so it is resolved against the
-                        // current working directory. With XmlResolver null, no external DTD or
+                        // The template is loaded from the program's folder, whatever folder the
+                        // save dialog has made current. With XmlResolver null, no external DTD or
                         // entity is fetched.
-                        xml.Load("mmssvr.xml");
+                        xml.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mmssvr.xml"));
                         XmlNodeList xlNodes;
 
                         // Only the first DataSet element receives entries: one FCDA per device per
@@ -704,7 +704,7 @@ namespace selleMex
                             foreach (String attrName in attrList)
                             {
 
-                                XmlElement ele = xml.CreateElement("FCDA");
+                                XmlElement ele = xml.CreateElement("FCDA", "http://www.iec.ch/61850/2003/SCL");
                                 ele.SetAttribute("ldInst", "C1");
                                 ele.SetAttribute("prefix", "");
                                 ele.SetAttribute("lnInst", r.number.ToString());
@@ -724,7 +724,7 @@ namespace selleMex
 
                         foreach (var r in listRedbox)
                         {
-                            XmlElement ele = xml.CreateElement("LN");
+                            XmlElement ele = xml.CreateElement("LN", "http://www.iec.ch/61850/2003/SCL");
                             ele.SetAttribute("lnType", "LPITa");
                             ele.SetAttribute("lnClass", "LPIT");
                             ele.SetAttribute("inst", r.number.ToString());
@@ -869,7 +869,7 @@ namespace selleMex
             }
             catch (System.Exception excep)
             {
-                excep.ToString();
+                Console.WriteLine(excep.ToString());
             }
         }
 

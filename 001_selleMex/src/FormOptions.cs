@@ -203,8 +203,9 @@ namespace selleMex
                 return;
             }
 
-            Int32.TryParse(textBoxRetry.Text, out n);
-            if (n <= 0 && n >= Int32.MaxValue)
+            // Zero retries is a valid count, as the service reports it; text that is no number
+            // is not.
+            if (!Int32.TryParse(textBoxRetry.Text, out n) || n < 0 || n >= Int32.MaxValue)
             {
                 MessageBox.Show("Invalid Snmp Retry Value!");
                 tabPageSnmp.Focus();

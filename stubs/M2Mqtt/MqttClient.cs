@@ -1,10 +1,9 @@
 // Stand-in for the M2Mqtt client library, which no package registry here serves: a small
-// MQTT 3.1.1 client over TCP with only the members that selleMex calls. Subscriptions made
-// before Connect are sent once the broker has accepted the connection; publishing is at QoS 0;
+// MQTT 3.1.1 client over TCP with only the members that selleMex calls. Subscribing needs a
+// connected client, as sending does; publishing is at QoS 0;
 // every PUBLISH received raises MqttMsgPublishReceived from a background thread, and a QoS 1
 // delivery is acknowledged with PUBACK.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
 using System.Text;
@@ -35,11 +34,9 @@ namespace uPLibrary.Networking.M2Mqtt
     {
         private const int port = 1883;
         private const byte CONNECT = 0x10, CONNACK = 0x20, PUBLISH = 0x30, PUBACK = 0x40,
-            SUBSCRIBE = 0x82, SUBACK = 0x90, DISCONNECT = 0xE0;
+            SUBSCRIBE = 0x82, DISCONNECT = 0xE0;
 
         private readonly string brokerHostName;
-        private readonly List<string> subscribedTopics = new List<string>();
-        private readonly List<byte> subscribedQosLevels = new List<byte>();
         private readonly object writeLock = new object();
         private TcpClient tcpClient;
         private Stream stream;
@@ -56,14 +53,13 @@ namespace uPLibrary.Networking.M2Mqtt
 
         public void Subscribe(string[] topics, byte[] qosLevels)
         {
-            subscribedTopics.AddRange(topics);
-            subscribedQosLevels.AddRange(qosLevels);
-            if (IsConnected)
-                SendSubscribe(topics, qosLevels);
+            if (!IsConnected)
+                throw new InvalidOperationException("The client is not connected.");
+            SendSubscribe(topics, qosLevels);
         }
 
         /// <summary>
-        /// Returns once the broker has accepted the connection and the subscriptions made so far.
+        /// Returns once the broker has accepted the connection.
         /// </summary>
         public void Connect(string clientId)
         {
@@ -81,19 +77,6 @@ namespace uPLibrary.Networking.M2Mqtt
             if (ReadPacket(out connack) != CONNACK || connack.Length < 2 || connack[1] != 0)
                 throw new IOException("The broker refused the connection.");
             IsConnected = true;
-
-            if (subscribedTopics.Count > 0)
-            {
-                SendSubscribe(subscribedTopics.ToArray(), subscribedQosLevels.ToArray());
-                byte[] suback;
-                int type;
-                while ((type = ReadPacket(out suback)) != SUBACK)
-                {
-                    if (type < 0)
-                        throw new IOException("The broker closed the connection.");
-                    Dispatch(type, suback);
-                }
-            }
 
             Thread receiveThread = new Thread(ReceiveLoop);
             receiveThread.IsBackground = true;
