@@ -64,6 +64,7 @@ namespace tests
             Card("card 58", "reg 58 04 100 5678", "reg 58 04 101 1234",
                 "reg 58 04 102 0001", "reg 58 04 103 3000", "reg 58 08 103 3000",
                 "reg 58 04 112 0001", "reg 58 04 113 0012", "reg 58 08 113 0012",
+                "reg 58 04 160 0001", "reg 58 04 161 0002", "reg 58 04 162 0003", "reg 58 04 163 0004",
                 "link 58 04 1", "link 58 06 2");
 
             Assert.Equal(0x12345678u, card.GetRxGoodOctetsA(0x58));
@@ -73,6 +74,7 @@ namespace tests
             Assert.Equal(0x00120000u, card.GetRxErrB(0x58));
             Assert.Equal(new byte[] { 1, 2 }, new[] { card.GetLinkStatusA(0x58), card.GetLinkStatusB(0x58) });
             Assert.Equal(new[] { 1, 0 }, new[] { card.GetMdioBusStatus(0x58), card.GetMdioBusStatus(0x59) });
+            Assert.Equal(new[] { 0x00020001u, 0x00040003u }, new[] { card.GetPriqDropA(0x58), card.GetEarlyDropA(0x58) });
         }
 
         [Fact]
@@ -92,6 +94,7 @@ namespace tests
             card.CreateSharedMemory(ref mapping, "Global\\VellaNoTestMapping");
             VellaNoClass.PRP_VALUE value = new VellaNoClass.PRP_VALUE { rxGoodOctetsA = 7, earlyDropB = 9, currMode = 2 };
             card.UpdateSharedMemory(mapping, value);
+            Assert.DoesNotContain(File.ReadAllLines("/proc/self/maps"), line => line.Contains("Global_VellaNoTestMapping"));
             card.CloseSharedMemory(mapping);
 
             byte[] snapshot = File.ReadAllBytes("/dev/shm/Global_VellaNoTestMapping");

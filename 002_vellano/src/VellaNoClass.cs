@@ -91,9 +91,9 @@ namespace vellano
 	 	/// The drop counters are read with the TX native call, as the getters below show.
 	 	/// </summary>
 	 	public int CNT_CFG_REG_OFFSET_PRIQ_DROP_L = 0x160;
-	 	public int CNT_CFG_REG_OFFSET_PRIQ_DROP_H = 0x61;
-	 	public int CNT_CFG_REG_OFFSET_EARLY_DROP_L = 0x62;
-	 	public int CNT_CFG_REG_OFFSET_EARLY_DROP_H = 0x63;
+	 	public int CNT_CFG_REG_OFFSET_PRIQ_DROP_H = 0x161;
+	 	public int CNT_CFG_REG_OFFSET_EARLY_DROP_L = 0x162;
+	 	public int CNT_CFG_REG_OFFSET_EARLY_DROP_H = 0x163;
 
         public struct PRP_VALUE
         {
@@ -290,7 +290,7 @@ namespace vellano
 			IntPtr pUnmngStruct = IntPtr.Zero;
 
 			// Map the shared memory
-			lpMapAddress = Win32.MapViewOfFile(hFile, 0x1F, 0, 0, 0xff);
+			lpMapAddress = Win32.MapViewOfFile(hFile, 0x1F, 0, 0, (uint)Marshal.SizeOf(prpValue));
 
 			// The struct is marshalled into a temporary native buffer first, so the mapped view
 			// receives the same byte layout that CreateSharedMemory used to size the mapping.
@@ -301,16 +301,17 @@ namespace vellano
 			// Readers see whatever field order PRP_VALUE declares. Reordering, adding or resizing
 			// a field changes the layout that monitoring tools read by offset.
 			Win32.MemCopy(lpMapAddress, pUnmngStruct, (uint)Marshal.SizeOf(prpValue));
+			Win32.UnmapViewOfFile(lpMapAddress);
 			if(pUnmngStruct != IntPtr.Zero)
 				Marshal.FreeHGlobal(pUnmngStruct);
 		}
 
 		/// <summary>
-		/// Frees the security descriptor only when one was set; with lpSecurityDescriptor still
-		/// zero nothing is released.
+		/// Closes the mapping handle, and frees the security descriptor only when one was set.
 		/// </summary>
 		public void CloseSharedMemory (IntPtr hFile) 
 		{
+			Win32.CloseHandle(hFile);
 			if (securityAttributes.lpSecurityDescriptor != IntPtr.Zero)
 				Win32.LocalFree(securityAttributes.lpSecurityDescriptor);
 		}

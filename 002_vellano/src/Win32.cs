@@ -25,6 +25,12 @@ namespace vellano
 		[DllImport("kernel32")]
 		public static extern IntPtr MapViewOfFile(IntPtr hFileMappingObject, uint dwDesiredAccess, uint dwFileOffsetHigh, uint dwFileOffsetLow, uint dwNumberOfBytesToMap);
 
+		[DllImport("kernel32")]
+		public static extern bool UnmapViewOfFile(IntPtr lpBaseAddress);
+
+		[DllImport("kernel32")]
+		public static extern bool CloseHandle(IntPtr hObject);
+
 		[DllImport("kernel32", EntryPoint = "RtlMoveMemory")]
 		public static extern void MemCopy(IntPtr dest, IntPtr src, uint count);
 

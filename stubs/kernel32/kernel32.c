@@ -2,7 +2,7 @@
  * Stand-in for the Windows kernel32.dll, built as libkernel32.so for Mono, with only the calls
  * this project makes: ini files through GetPrivateProfileString and WritePrivateProfileString,
  * and named shared memory through CreatePrivateNamespace, CreateFileMapping, MapViewOfFile,
- * RtlMoveMemory and LocalFree. A mapping is a file under /dev/shm named after the mapping, so
+ * UnmapViewOfFile, CloseHandle, RtlMoveMemory and LocalFree. A mapping is a file under /dev/shm named after the mapping, so
  * that another process can open and read it. Backslashes in a path are read as '/'.
  */
 #define _GNU_SOURCE
@@ -164,14 +164,54 @@ void *CreateFileMapping(uint32_t hFile, void *attributes, uint32_t protect,
     return m;
 }
 
+/* The views mapped and not yet unmapped, with their lengths, which munmap needs. */
+typedef struct view {
+    void *address;
+    size_t size;
+    struct view *next;
+} view;
+static view *views;
+
 void *MapViewOfFile(void *handle, uint32_t access, uint32_t offsetHigh, uint32_t offsetLow, uint32_t bytes)
 {
     mapping *m = handle;
     if (!m)
         return NULL;
     off_t offset = ((off_t)offsetHigh << 32) | offsetLow;
-    void *view = mmap(NULL, bytes ? bytes : m->size - offset, PROT_READ | PROT_WRITE, MAP_SHARED, m->fd, offset);
-    return view == MAP_FAILED ? NULL : view;
+    size_t size = bytes ? bytes : m->size - offset;
+    void *address = mmap(NULL, size, PROT_READ | PROT_WRITE, MAP_SHARED, m->fd, offset);
+    if (address == MAP_FAILED)
+        return NULL;
+    view *v = malloc(sizeof *v);
+    v->address = address;
+    v->size = size;
+    v->next = views;
+    views = v;
+    return address;
+}
+
+int UnmapViewOfFile(void *address)
+{
+    for (view **v = &views; *v; v = &(*v)->next)
+        if ((*v)->address == address) {
+            view *found = *v;
+            *v = found->next;
+            int unmapped = munmap(address, found->size) == 0;
+            free(found);
+            return unmapped;
+        }
+    return 0;
+}
+
+/* Only mapping handles are closed here; the mapping's file stays for other processes to read. */
+int CloseHandle(void *handle)
+{
+    mapping *m = handle;
+    if (!m)
+        return 0;
+    close(m->fd);
+    free(m);
+    return 1;
 }
 
 void RtlMoveMemory(void *destination, const void *source, uint32_t length)
