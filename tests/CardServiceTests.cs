@@ -160,6 +160,30 @@ namespace tests
         }
 
         [Fact]
+        public void AStopWithinTheFirstMinuteEndsAtOnceAndAMissingModeAppliesNone()
+        {
+            Card("card 58", "gpio 58 F9");
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"Software\Selmeria\VellaNo"))
+            {
+                key.DeleteValue("ModeOfBoard0", false);
+                key.Flush();
+            }
+
+            using (Process service = Mono("scm.exe", false))
+            {
+                // The worker has read the mode when it looks up the adapters.
+                string line;
+                while ((line = service.StandardOutput.ReadLine()) != null && !line.Contains("WMI")) { }
+                Assert.NotNull(line);
+
+                service.StandardInput.WriteLine();
+                Assert.True(service.WaitForExit(10000));
+                Assert.Empty(Helpers());
+                Assert.Contains("gpio 58 F9", File.ReadAllText(Folder + "mxgpio.state"));
+            }
+        }
+
+        [Fact]
         public void InstallingAsksTheShellToStartTheService()
         {
             using (Process installutil = Mono("/usr/lib/mono/4.5/installutil.exe VellaNoSvc.exe", false))

@@ -33,7 +33,6 @@ namespace VellaNoSvc
             this.serviceInstaller1.DisplayName = "Selmeria PRP Service";
             this.serviceInstaller1.ServiceName = "VellaNoService";
             this.serviceInstaller1.StartType = System.ServiceProcess.ServiceStartMode.Automatic;
-            this.serviceInstaller1.AfterInstall += new System.Configuration.Install.InstallEventHandler(this.serviceInstaller1_AfterInstall);
             // 
             // ProjectInstaller
             // 

@@ -27,6 +27,7 @@ namespace VellaNoSvc
             Process tempProcess = new Process();
             tempProcess.StartInfo = info;
             tempProcess.Start();
+            tempProcess.Dispose();
         }
 
     }

@@ -113,6 +113,7 @@ namespace VellaNoSvc
         public string folderPath;
 
         private volatile bool _shouldStop;
+        private ManualResetEvent stopRequested = new ManualResetEvent(false);
 
         private IntPtr[] hFileArr = new IntPtr[10];
         private int[] currentPrpMode = new int[10];
@@ -233,15 +234,17 @@ namespace VellaNoSvc
                     }
                 }
                
-                // The helper and the polling loop start only after this one-minute pause.
-                Thread.Sleep(60000);
+                // The helper and the polling loop start only after this one-minute pause, which a
+                // stop request ends at once.
+                stopRequested.WaitOne(60000);
 
                 {  
                     string strargExe = string.Empty;
 
                     strargExe = String.Format("{0}{1}", folderPath, "PRPSupervisionFrame.exe");
 
-                    ExecuteProgramWithoutWait(strargExe, moduleCardCount.ToString());
+                    if (!_shouldStop)
+                        ExecuteProgramWithoutWait(strargExe, moduleCardCount.ToString());
 
                     while (!_shouldStop)
                     {                       
@@ -307,6 +310,7 @@ namespace VellaNoSvc
         public void RequestStop()
         {
             _shouldStop = true;
+            stopRequested.Set();
         }
 
         /// <summary>
@@ -362,6 +366,7 @@ namespace VellaNoSvc
             proc.StartInfo = new ProcessStartInfo(progName, arguments); 
             proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             proc.Start();
+            proc.Dispose();
         }
 
         public void StopProgram(Process process)
@@ -477,6 +482,7 @@ namespace VellaNoSvc
                     foreach (Process prc in prcsPrpSupervisionFrame)
                     {
                         prc.Kill();
+                        prc.Dispose();
                     }
                 }
 
@@ -555,8 +561,9 @@ namespace VellaNoSvc
         }
 
         /// <summary>
-        /// Reads the HKLM value ModeOfBoard{boardIndex}. The cast requires a DWORD value, and a
-        /// missing value or key throws; no caller catches it.
+        /// Reads the HKLM value ModeOfBoard{boardIndex}. The cast requires a DWORD value; a missing
+        /// value reads as 0, which applies no mode. The key is there once the card scan has
+        /// stored its mask.
         /// </summary>
         public int GetRegistrySetting(int boardIndex)
         {
@@ -565,7 +572,7 @@ namespace VellaNoSvc
             RegistryKey key = Registry.LocalMachine.OpenSubKey(keySelmeriaInfo);
         
             var value = String.Format("ModeOfBoard{0}", boardIndex);
-            int iPrpHsr = (int) key.GetValue(value);
+            int iPrpHsr = (int) key.GetValue(value, 0);
             key.Close();
             
             return iPrpHsr;
