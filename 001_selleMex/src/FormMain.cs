@@ -704,7 +704,7 @@ namespace selleMex
                             foreach (String attrName in attrList)
                             {
 
-                                XmlElement ele = xml.CreateElement("FCDA", "http://www.iec.ch/61850/2003/SCL");
+                                XmlElement ele = xml.CreateElement("FCDA", xml.DocumentElement.NamespaceURI);
                                 ele.SetAttribute("ldInst", "C1");
                                 ele.SetAttribute("prefix", "");
                                 ele.SetAttribute("lnInst", r.number.ToString());
@@ -724,7 +724,7 @@ namespace selleMex
 
                         foreach (var r in listRedbox)
                         {
-                            XmlElement ele = xml.CreateElement("LN", "http://www.iec.ch/61850/2003/SCL");
+                            XmlElement ele = xml.CreateElement("LN", xml.DocumentElement.NamespaceURI);
                             ele.SetAttribute("lnType", "LPITa");
                             ele.SetAttribute("lnClass", "LPIT");
                             ele.SetAttribute("inst", r.number.ToString());
