@@ -2,8 +2,9 @@
  * Stand-in for the Windows kernel32.dll, built as libkernel32.so for Mono, with only the calls
  * this project makes: ini files through GetPrivateProfileString and WritePrivateProfileString,
  * and named shared memory through CreatePrivateNamespace, CreateFileMapping, MapViewOfFile,
- * UnmapViewOfFile, CloseHandle, RtlMoveMemory and LocalFree. A mapping is a file under /dev/shm named after the mapping, so
- * that another process can open and read it. Backslashes in a path are read as '/'.
+ * UnmapViewOfFile, CloseHandle, RtlMoveMemory and LocalFree. A mapping is a file under /dev/shm
+ * named after the mapping, so that another process can open and read it. Backslashes in a path
+ * are read as '/'.
  */
 #define _GNU_SOURCE
 #include <stdint.h>
