@@ -59,7 +59,7 @@ namespace selleMex
 
         private const string pubstrStatus = "Status";
         private const string pubstrIPAddress = "IPAddr";
-        private const string pubstrIterfaceIndex = "IfIdx";
+        private const string pubstrInterfaceIndex = "IfIdx";
         private const string pubstrCounterTxA = "CntTxA";
         private const string pubstrCounterTxB = "CntTxB";
         private const string pubstrCounterTxC = "CntTxC";
@@ -250,7 +250,7 @@ namespace selleMex
                         // number is still 0 matches no row.
                         if (((int)dataGridViewHsrPrpData[1, iRow].Value) == listRedbox[i].number)
                         {
-                            indexOfArray = i; ;
+                            indexOfArray = i;
                             break;
                         }
                     }
@@ -936,7 +936,7 @@ namespace selleMex
                         // A GetIPs reply replaces the whole device list. List position defines the
                         // device number: entry i is device i+1.
                         listRedbox.Clear();
-                        foreach (String ips in Parm.ToString().Split(','))
+                        foreach (String ips in Parm.Split(','))
                         {
                             try
                             {
@@ -1076,7 +1076,7 @@ namespace selleMex
                     {
                         listRedbox[iIndexOfRedbox].ipAddress = Parm;
                     }
-                    else if (strCode == pubstrIterfaceIndex)
+                    else if (strCode == pubstrInterfaceIndex)
                     {
                         listRedbox[iIndexOfRedbox].interfaceIndex = Convert.ToInt32(Parm);
                     }

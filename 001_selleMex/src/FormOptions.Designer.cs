@@ -43,7 +43,7 @@ namespace selleMex
             this.listBoxShow = new System.Windows.Forms.ListBox();
             this.tabPageOther = new System.Windows.Forms.TabPage();
             this.textBoxRefresh = new System.Windows.Forms.TextBox();
-            this.labelRedreshPeriod = new System.Windows.Forms.Label();
+            this.labelRefreshPeriod = new System.Windows.Forms.Label();
             this.labelLimitLogCount = new System.Windows.Forms.Label();
             this.textBoxLimitLogCount = new System.Windows.Forms.TextBox();
             this.labelLogPath = new System.Windows.Forms.Label();
@@ -324,7 +324,7 @@ namespace selleMex
             // tabPageOther
             // 
             this.tabPageOther.Controls.Add(this.textBoxRefresh);
-            this.tabPageOther.Controls.Add(this.labelRedreshPeriod);
+            this.tabPageOther.Controls.Add(this.labelRefreshPeriod);
             this.tabPageOther.Controls.Add(this.labelLimitLogCount);
             this.tabPageOther.Controls.Add(this.textBoxLimitLogCount);
             this.tabPageOther.Controls.Add(this.labelLogPath);
@@ -348,14 +348,14 @@ namespace selleMex
             this.textBoxRefresh.TabIndex = 0;
             this.textBoxRefresh.Text = "10";
             // 
-            // labelRedreshPeriod
+            // labelRefreshPeriod
             // 
-            this.labelRedreshPeriod.AutoSize = true;
-            this.labelRedreshPeriod.Location = new System.Drawing.Point(6, 9);
-            this.labelRedreshPeriod.Name = "labelRedreshPeriod";
-            this.labelRedreshPeriod.Size = new System.Drawing.Size(143, 13);
-            this.labelRedreshPeriod.TabIndex = 7;
-            this.labelRedreshPeriod.Text = "Refresh Period ( 1~300 sec):";
+            this.labelRefreshPeriod.AutoSize = true;
+            this.labelRefreshPeriod.Location = new System.Drawing.Point(6, 9);
+            this.labelRefreshPeriod.Name = "labelRefreshPeriod";
+            this.labelRefreshPeriod.Size = new System.Drawing.Size(143, 13);
+            this.labelRefreshPeriod.TabIndex = 7;
+            this.labelRefreshPeriod.Text = "Refresh Period ( 1~300 sec):";
             // 
             // labelLimitLogCount
             // 
@@ -484,7 +484,7 @@ namespace selleMex
         private System.Windows.Forms.ListBox listBoxShow;
         private System.Windows.Forms.TabPage tabPageOther;
         private System.Windows.Forms.TextBox textBoxRefresh;
-        private System.Windows.Forms.Label labelRedreshPeriod;
+        private System.Windows.Forms.Label labelRefreshPeriod;
         private System.Windows.Forms.Label labelLimitLogCount;
         private System.Windows.Forms.TextBox textBoxLimitLogCount;
         private System.Windows.Forms.Label labelLogPath;

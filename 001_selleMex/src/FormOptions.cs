@@ -458,7 +458,7 @@ namespace selleMex
             
             string ip = "";
             // With no ":index" suffix, the search starts at index 1.
-            int port = 1;
+            int interfaceIndex = 1;
             // An empty entry is ignored without a message.
             if (string.IsNullOrEmpty(textBoxIpAddr.Text))
             {
@@ -495,7 +495,7 @@ namespace selleMex
                     ip = items[0];
                     // A non-numeric index makes Convert.ToInt32 throw. The catch below reports
                     // that as an invalid IP address.
-                    if (items.Count() == 2) port = Convert.ToInt32(items[1]);
+                    if (items.Count() == 2) interfaceIndex = Convert.ToInt32(items[1]);
                 }
                 else
                 {
@@ -512,13 +512,13 @@ namespace selleMex
             }
 
             // Only the upper bound of the index is checked.
-            if (port > 65536)
+            if (interfaceIndex > 65536)
             {
                 MessageBox.Show("Invalid index number!");
                 return;
             }
 
-            int startIndex = port;
+            int startIndex = interfaceIndex;
             string ret;
 
             while (true)
