@@ -257,9 +257,6 @@ namespace vellano
 		public void CreateSharedMemory(ref IntPtr hFile, string fileName)
 		{
 			IntPtr boundaryDescriptor = IntPtr.Zero;
-			IntPtr hNamespace = IntPtr.Zero;
-			IntPtr lpSecurityDescriptor = IntPtr.Zero;
-			IntPtr hMutex = IntPtr.Zero;
 			int       bufSize = 0;
 			PRP_VALUE value = new PRP_VALUE();
 
@@ -297,7 +294,7 @@ namespace vellano
 			pUnmngStruct = Marshal.AllocHGlobal(Marshal.SizeOf(prpValue));
 			// The last argument asks StructureToPtr to delete an old structure at the target
 			// first. PRP_VALUE holds only blittable fields, so no reference fields are released.
-			Marshal.StructureToPtr((object)prpValue, pUnmngStruct, true);
+			Marshal.StructureToPtr(prpValue, pUnmngStruct, true);
 			// Readers see whatever field order PRP_VALUE declares. Reordering, adding or resizing
 			// a field changes the layout that monitoring tools read by offset.
 			Win32.MemCopy(lpMapAddress, pUnmngStruct, (uint)Marshal.SizeOf(prpValue));
@@ -358,8 +355,8 @@ namespace vellano
 
   		  	// The high half is widened to uint before the shift, so the full 32-bit value is kept:
   		  	// 0xFFFF << 16 gives 0xFFFF0000.
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -386,8 +383,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -413,8 +410,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -442,8 +439,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
   		  	// This clamp means every value whose high half is 0x3000 or more, other than exactly
   		  	// 0x30000000, reads as 0.
@@ -473,8 +470,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
   		  	if (rxCount > 0x30000000)
   		  		rxCount = 0; /* negative number ?*/
@@ -502,8 +499,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountB : rxCount = {0}\n",rxCount);
   		  	if (rxCount > 0x30000000)
   		  		rxCount = 0; /* negative number ?*/
@@ -531,8 +528,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
   		  	if (rxCount > 0x30000000)
   		  		rxCount = 0; /* negative number ?*/
@@ -560,8 +557,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
   		  	if (rxCount > 0x30000000)
   		  		rxCount = 0; /* negative number ?*/
@@ -589,8 +586,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountB : rxCount = {0}\n",rxCount);
   		  	if (rxCount > 0x30000000)
   		  		rxCount = 0; /* negative number ?*/
@@ -618,8 +615,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
   		  	if (rxCount > 0x30000000)
   		  		rxCount = 0; /* negative number ?*/
@@ -647,8 +644,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
   		  	if (rxCount > 0x30000000)
   		  		rxCount = 0; /* negative number ?*/
@@ -676,8 +673,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountB : rxCount = {0}\n",rxCount);
   		  	if (rxCount > 0x30000000)
   		  		rxCount = 0; /* negative number ?*/
@@ -705,8 +702,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
   		  	if (rxCount > 0x30000000)
   		  		rxCount = 0; /* negative number ?*/
@@ -734,8 +731,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
   		  	if (rxCount > 0x30000000)
   		  		rxCount = 0; /* negative number ?*/
@@ -763,8 +760,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountB : rxCount = {0}\n",rxCount);
   		  	if (rxCount > 0x30000000)
   		  		rxCount = 0; /* negative number ?*/
@@ -794,8 +791,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -821,8 +818,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -849,8 +846,8 @@ namespace vellano
 			
 			Console.WriteLine("GetRxCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -876,8 +873,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -902,8 +899,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -928,8 +925,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -954,8 +951,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -980,8 +977,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
 			
   		  	return rxCount;
@@ -1005,8 +1002,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1030,8 +1027,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1056,8 +1053,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountA : rxCount = {0}\n",rxCount);
 			
   		  	return rxCount;
@@ -1081,8 +1078,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1110,8 +1107,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	// The limit is 0x00120000, not the 0x30000000 used for the traffic counters.
@@ -1140,8 +1137,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 			
   		  	if (rxCount > 0x00120000)
@@ -1170,8 +1167,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountB : rxCount = {0}\n",rxCount);
 
   		  	if (rxCount > 0x00120000)
@@ -1200,8 +1197,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1226,8 +1223,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1252,8 +1249,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1279,8 +1276,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1305,8 +1302,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1332,8 +1329,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1359,8 +1356,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1385,8 +1382,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1410,8 +1407,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1436,8 +1433,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1461,8 +1458,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1488,8 +1485,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1515,8 +1512,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1542,8 +1539,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1567,8 +1564,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1594,8 +1591,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1621,8 +1618,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1647,8 +1644,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1674,8 +1671,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1701,8 +1698,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1727,8 +1724,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1754,8 +1751,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 			
   		  	if (rxCount > 0x30000000)
@@ -1784,8 +1781,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 			
   		  	if (rxCount > 0x30000000)
@@ -1814,8 +1811,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountB : rxCount = {0}\n",rxCount);
 			
   		  	if (rxCount > 0x30000000)
@@ -1842,8 +1839,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1869,8 +1866,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1895,8 +1892,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountB : rxCount = {0}\n",rxCount);
 
   		  	return rxCount;
@@ -1922,8 +1919,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 			
   		  	if (rxCount > 0x00120000)
@@ -1952,8 +1949,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountA : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountA : rxCount = {0}\n",rxCount);
 			
   		  	if (rxCount > 0x00120000)
@@ -1982,8 +1979,8 @@ namespace vellano
   		  	rxCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetRxErrCountB : rxCountHigh = {0}\n", rxCountHigh);
 
-  		  	rxCount = (uint)((uint)rxCountHigh << 16) +
-  		    	(uint)rxCountLow;
+  		  	rxCount = ((uint)rxCountHigh << 16) +
+  		    	rxCountLow;
 			Console.WriteLine("GetRxErrCountB : rxCount = {0}\n",rxCount);
 			
   		  	if (rxCount > 0x00120000)
@@ -2011,8 +2008,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 
   		  	return txCount;
@@ -2037,8 +2034,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 
   		  	return txCount;
@@ -2063,8 +2060,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountB : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountB : txCount = {0}\n",txCount);
 
   		  	return txCount;
@@ -2090,8 +2087,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 
   		  	return txCount;
@@ -2117,8 +2114,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 			
   		  	if (txCount > 0x30000000)
@@ -2147,8 +2144,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountB : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountB : txCount = {0}\n",txCount);
 			
   		  	if (txCount > 0x30000000)
@@ -2177,8 +2174,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 			
   		  	if (txCount > 0x30000000)
@@ -2207,8 +2204,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 			
   		  	if (txCount > 0x30000000)
@@ -2237,8 +2234,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountB : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountB : txCount = {0}\n",txCount);
 			
   		  	if (txCount > 0x30000000)
@@ -2267,8 +2264,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 			
   		  	if (txCount > 0x30000000)
@@ -2297,8 +2294,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 			
   		  	if (txCount > 0x30000000)
@@ -2327,8 +2324,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountB : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountB : txCount = {0}\n",txCount);
 			
   		  	if (txCount > 0x30000000)
@@ -2357,8 +2354,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 
   		  	return txCount;
@@ -2384,8 +2381,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 
   		  	return txCount;
@@ -2411,8 +2408,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountB : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountB : txCount = {0}\n",txCount);
 
   		  	return txCount;
@@ -2439,8 +2436,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 
   		  	return txCount;
@@ -2465,8 +2462,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 
   		  	return txCount;
@@ -2490,8 +2487,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountB : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountB : txCount = {0}\n",txCount);
 
   		  	return txCount;
@@ -2517,8 +2514,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 
   		  	return txCount;
@@ -2542,8 +2539,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountA : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountA : txCount = {0}\n",txCount);
 
   		  	return txCount;
@@ -2568,8 +2565,8 @@ namespace vellano
   		  	txCountHigh = ReverseBytes(junk);
 			Console.WriteLine("GetTxCountB : txCountHigh = {0}\n", txCountHigh);
 
-  		  	txCount = (uint)((uint)txCountHigh << 16) +
-  		    	(uint)txCountLow;
+  		  	txCount = ((uint)txCountHigh << 16) +
+  		    	txCountLow;
 			Console.WriteLine("GetTxCountB : txCount = {0}\n",txCount);
 
   		  	return txCount;
