@@ -11,11 +11,11 @@ namespace VellaNoSvc
         public ProjectInstaller()
         {
             InitializeComponent();
-            //open the “sc” to execute the command (start), do not have the window appear "                    
-            AfterInstall += new InstallEventHandler(serviceInstaller1_AfterInstall);
+            // Once installed, the service is started through sc, with no window shown.
+            AfterInstall += new InstallEventHandler(ProjectInstaller_AfterInstall);
         }
 
-        private void serviceInstaller1_AfterInstall(object sender, InstallEventArgs e)
+        private void ProjectInstaller_AfterInstall(object sender, InstallEventArgs e)
         {
             //install success and start service
             ProcessStartInfo info = new ProcessStartInfo();

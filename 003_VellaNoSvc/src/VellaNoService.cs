@@ -130,11 +130,6 @@ namespace VellaNoSvc
 
         public void DoWork()
         {
-            VellaNoClass vellaNo = new VellaNoClass();
-            IntPtr sharedMemoryPointer = IntPtr.Zero;
-            IntPtr hFile = IntPtr.Zero;
-            IntPtr hMutex = IntPtr.Zero;
-
             int i = 0;
             int temp = 0;
             bool createdNew;
@@ -163,7 +158,7 @@ namespace VellaNoSvc
                 {   
                     // Bit i of existModuleCard means the card at SMBus address 0x58+i answered.
                     // For example, mask 0x5 gives boards 0 and 2 and a count of 2.
-                    temp = (int)(existModuleCard >> i);
+                    temp = existModuleCard >> i;
                     temp &= 0x1;
 
                     if (temp == 1){
@@ -184,7 +179,7 @@ namespace VellaNoSvc
                 moduleCardCount.ToString(), String.Format("{0}{1}", folderPath, "PrpHsrConfiguration.ini"));
 
                 for (i=0; i<10; i++){            
-                    temp = (int)(existModuleCard >> i);
+                    temp = existModuleCard >> i;
 
                     temp &= 0x1;
 
@@ -253,7 +248,7 @@ namespace VellaNoSvc
                         moduleCardIndex = 0;
                         for (i=0; i<10; i++)
                         {                  
-                            temp = (int)(existModuleCard >> i);
+                            temp = existModuleCard >> i;
 
                             temp &= 0x1;
 
@@ -293,7 +288,7 @@ namespace VellaNoSvc
                     // created them.
                     for (i=0; i<10; i++)
                     {
-                        temp = (int)(existModuleCard >> i);
+                        temp = existModuleCard >> i;
 
                         temp &= 0x1;
 
@@ -581,8 +576,7 @@ namespace VellaNoSvc
         public void SetExistModuleCard(int existModuleCard)
         {
             ModifyRegistry modifyRegistry = new ModifyRegistry();
-            var value = String.Format("ExistModuleCard");
-            modifyRegistry.Write(value, existModuleCard);
+            modifyRegistry.Write("ExistModuleCard", existModuleCard);
         }
     }
 }
