@@ -32,8 +32,7 @@ namespace selleMex
     }
 
     /// <summary>
-    /// /////////////////////////////////////////////////////////////
-    /// MXHSRPRP CLASS
+    /// One Redbox of the list, with the values that the service reports for it.
     /// </summary>
     public class MxHsrPrpData
     {
