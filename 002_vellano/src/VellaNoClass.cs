@@ -236,7 +236,7 @@ namespace vellano
 
 		/// <summary>
 		/// counterOffset is narrowed to Int16 by the callers; all offsets defined above fit, the
-		/// largest being 0x160.
+		/// largest being 0x163.
 		/// </summary>
 		[DllImport("mxgpio.dll", EntryPoint = "GetRxCounter", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.Cdecl)]
 		public static extern int _GetRxCount(byte slaveAddr, byte portSel, Int16 counterOffset, ref ushort rxCounter);
